@@ -179,7 +179,7 @@ namespace Data2Graph_Converter {
             mSavePeriod = value;
         }
 
-        public long setSavePeriod() {
+        public long getSavePeriod() {
             return mSavePeriod;
         }
 
@@ -576,7 +576,7 @@ namespace Data2Graph_Converter {
         internal byte[] getAOut_ExhaustAirDumperActuator(int structNum) {
             byte[] retVal = new byte[Defines.AOUT_COUNT];
             for(int cout = 0; cout < retVal.Length; cout ++) {
-                retVal[cout] = CompleatRecord[structNum].aOut[Defines.FRESH_AIR_DUMPER, cout];
+                retVal[cout] = CompleatRecord[structNum].aOut[Defines.EXHAUST_AIR_DUMPER, cout];
             }
             return retVal;
         }
@@ -584,7 +584,7 @@ namespace Data2Graph_Converter {
         internal byte[] getAOut_FreshAirDumperActuator(int structNum) {
             byte[] retVal = new byte[Defines.AOUT_COUNT];
             for(int cout = 0; cout < retVal.Length; cout ++) {
-                retVal[cout] = CompleatRecord[structNum].aOut[Defines.EXHAUST_AIR_DUMPER, cout];
+                retVal[cout] = CompleatRecord[structNum].aOut[Defines.FRESH_AIR_DUMPER, cout];
             }
             return retVal;
         }
@@ -1098,7 +1098,7 @@ namespace Data2Graph_Converter {
         }
 
         internal int get_c6_dout_aux_10v(int structNum) {
-            return (CompleatC6Record[structNum].dout & (1 << Defines.POS_C6_DOUT_AUX_10V)) == 0 ? C6DoutOnOffValues[Defines.POS_C6_AUX_10V].off : C6DoutOnOffValues[Defines.POS_C6_AUX_10V].on;
+            return (CompleatC6Record[structNum].dout & (1 << Defines.POS_C6_DOUT_AUX_10V)) == 0 ? C6DoutOnOffValues[Defines.POS_C6_DOUT_AUX_10V].off : C6DoutOnOffValues[Defines.POS_C6_DOUT_AUX_10V].on;
         }
 
         internal int get_c6_dout_aux_12v(int structNum) {

@@ -49,11 +49,11 @@ namespace Data2Graph_Converter
                                 for (int k = 0; k < p_trv_aout.Length; k++)
                                 {
                                     double point = startPoint;
-                                    // The mask is bitPlace shifted left by one, so bitPlace 2
-                                    // tests mask 4. When any masked bit is set, the point sits 10
-                                    // above the baseline, and otherwise it sits at the baseline.
-                                    // This turns the flag into a step line.
-                                    if ((p_trv_aout[k] & (bitPlace << 1)) > 0) point += 10;
+                                    // bitPlace is the bit tested, so bitPlace 2 tests mask 4.
+                                    // When that bit is set, the point sits 10 above the
+                                    // baseline, and otherwise it sits at the baseline. This
+                                    // turns the flag into a step line.
+                                    if ((p_trv_aout[k] & (1 << bitPlace)) > 0) point += 10;
 
 									y_data.Add(point);
 
@@ -369,9 +369,9 @@ namespace Data2Graph_Converter
                                 for (int k = 0; k < p_trv_aout.Length; k++)
                                 {
                                     double point = startPoint;
-                                    // The mask is bitPlace shifted left by one. A set bit lifts
-                                    // the point 1 above the baseline.
-                                    if ((p_trv_aout[k] & (bitPlace << 1)) > 0) point += 1;
+                                    // bitPlace is the bit tested. A set bit lifts the point 1
+                                    // above the baseline.
+                                    if ((p_trv_aout[k] & (1 << bitPlace)) > 0) point += 1;
 									
 									y_data.Add(point);
 
@@ -589,9 +589,9 @@ namespace Data2Graph_Converter
                     for (int k = 0; k < p_trv_ain.Length; k++)
                     {
                         double point = startPoint;
-                        // A set masked bit puts the point 10 above the baseline. For example, with
-                        // baseline 20 the line steps between 20 and 30.
-                        if ((p_trv_ain[k] & (bitPlace << 1)) > 0) point += 10;
+                        // A set bit bitPlace puts the point 10 above the baseline. For example,
+                        // with baseline 20 the line steps between 20 and 30.
+                        if ((p_trv_ain[k] & (1 << bitPlace)) > 0) point += 10;
 
                         y_data.Add(point);
                     }
@@ -604,8 +604,8 @@ namespace Data2Graph_Converter
 
 
         /// <summary>
-        /// The digital inputs are not split by circuit. param is the bit value that gets tested,
-        /// and bitPlace only chooses the baseline level.
+        /// The digital inputs are not split by circuit. param is the number of the bit that gets
+        /// tested, and bitPlace only chooses the baseline level.
         /// </summary>
         internal List<double> get_y_trv_din(int recordsInFile, int param, int bitPlace)
         {
@@ -620,9 +620,9 @@ namespace Data2Graph_Converter
                     // Each record adds one point per element of its array, in record order.
                     foreach (int item in globalData.get_trv_din(i)) // grazina vieno record'o array masyva (6 elementai)
                     {
-                        // The mask is param shifted left by one, so param 1 tests mask 2. A set
-                        // bit gives baseline + 10, otherwise the point stays at the baseline.
-                        if ((item & (param << 1)) > 0) y_data.Add(startPoint + 10);
+                        // param is the bit tested, so param 1 tests mask 2. A set bit gives
+                        // baseline + 10, otherwise the point stays at the baseline.
+                        if ((item & (1 << param)) > 0) y_data.Add(startPoint + 10);
 
                         else y_data.Add(startPoint);
                     }

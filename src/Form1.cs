@@ -40,6 +40,10 @@ namespace Data2Graph_Converter
         public Form1()
         {
             InitializeComponent();
+            GraphPane pane = zedGraphControl1.GraphPane;
+            pane.Title.Text = "";
+            pane.XAxis.Title.Text = "Time";
+            pane.YAxis.Title.Text = "Value";
         }
 
         private void mi_open_log_Click(object sender, EventArgs e)
@@ -371,9 +375,6 @@ namespace Data2Graph_Converter
         {
             GraphPane pane = zedGraphControl1.GraphPane;
             pane.CurveList.Clear();
-            pane.Title.Text = "";
-            pane.XAxis.Title.Text = "Time";
-            pane.YAxis.Title.Text = "Value";
             pane.XAxis.Type = AxisType.Date;
             globalData.setMyPane(pane);
 

@@ -389,11 +389,18 @@ namespace Data2Graph_Converter
                 List<string> names = readGraphConfiguration(logVersion);
                 if (globalData.getRecordsCount() > 0)
                 {
+                    // The sample times depend only on how many samples a record gives.
+                    Dictionary<int, double[]> timesBySamples = new Dictionary<int, double[]>();
                     foreach (string name in names)
                     {
                         int samples;
                         double[] values = getSeries(logVersion, name, out samples);
-                        addCurve(pane, name, makeTimeStamps(samples), timeOrder(values, samples, true), acuracy);
+                        double[] times;
+                        if (!timesBySamples.TryGetValue(samples, out times))
+                        {
+                            times = timesBySamples[samples] = makeTimeStamps(samples);
+                        }
+                        addCurve(pane, name, times, timeOrder(values, samples, true), acuracy);
                     }
                 }
             }

@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using Xunit;
 
 namespace Data2Graph_Converter.Tests
@@ -13,7 +11,7 @@ namespace Data2Graph_Converter.Tests
         static void press(Edit_Box box, string text, string button)
         {
             box.Controls["tb_value"].Text = text;
-            typeof(Edit_Box).GetMethod(button, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { null, EventArgs.Empty });
+            press(box, button);
         }
 
         [Fact]

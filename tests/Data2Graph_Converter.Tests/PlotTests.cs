@@ -51,6 +51,25 @@ namespace Data2Graph_Converter.Tests
         }
 
         [Fact]
+        public void GraphSettingsDoneSavesTheListAndRedrawsTheShownWindow()
+        {
+            window.Show();
+            open(Logs.Gen3());
+            saveLayout(new[] { Defines.STRG_SUPP_AIR_TEMP }, 0, "100", "0", "10");
+            using (Form2 settings = new Form2())
+            {
+                settings.lb_ain.SelectedItem = Defines.STRG_EXTR_AIR_TEMP;
+                press(settings, "lb_ain_DoubleClick");
+                press(settings, "btn_ok_Click");
+            }
+
+            Assert.Equal(2, pane.CurveList.Count);
+            Assert.Equal(new[] { 21.6, 41.6 }, new[] { curve(Defines.STRG_EXTR_AIR_TEMP).Points[0].Y, curve(Defines.STRG_EXTR_AIR_TEMP).Points[2].Y });
+            Assert.Equal(21.5, curve(Defines.STRG_SUPP_AIR_TEMP).Points[0].Y);
+            Assert.StartsWith("#1;" + Defines.STRG_SUPP_AIR_TEMP + ";" + Defines.STRG_EXTR_AIR_TEMP + ";#CFG;", File.ReadAllText(Form1.configFilePath(2)));
+        }
+
+        [Fact]
         public void CarelLayoutIsDrawnWithFillAndSymbols()
         {
             open(Logs.Carel());

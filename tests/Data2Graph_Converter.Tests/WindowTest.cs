@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
@@ -50,6 +51,12 @@ namespace Data2Graph_Converter.Tests
         }
 
         internal static double at(DateTime time) { return new XDate(time); }
+
+        /// <summary>Calls a form's private event handler, as its control would.</summary>
+        internal static void press(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
 
         /// <summary>
         /// Writes the layout with FileWorker and redraws, as Graph settings' Done does. mask bits:

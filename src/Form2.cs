@@ -325,13 +325,30 @@ namespace Data2Graph_Converter
 
         private void readDefaultFile()
         {
-            // Each log version has its own configuration file in the same folder. Any other log
-            // version returns without reading a file and without a message, so the graph list
-            // starts empty.
-            String file_name = Form1.configFilePath(globalData.getLogVersion());
-            if (file_name == null)
+            String file_name = null;
+            int log_ver = globalData.getLogVersion();
+            // Each log version has its own configuration file in the same folder.
+            switch (log_ver)
             {
-                return;
+                case Defines.LOG_VERSION_NUM_GEN_3:
+                    file_name = Defines.CONFIG_FILE_PATCH + Defines.CFG_FILE_NAME;
+                    break;
+                case Defines.LOG_VERSION_NUM_GEN_CAREL:
+                    file_name = Defines.CONFIG_FILE_PATCH + Defines.CFG_CAREL_FILE_NAME;
+                    break;
+                case Defines.LOG_VERSION_NUM_GEN_TRV:
+                    file_name = Defines.CONFIG_FILE_PATCH + Defines.CFG_TRV_FILE_NAME;
+                    break;
+                case Defines.LOG_VERSION_NUM_GEN_6:
+                    file_name = Defines.CONFIG_FILE_PATCH + Defines.CFG_C6_FILE_NAME;
+                    break;
+                case Defines.LOG_VERSION_NUM_GEN_6_Plus:
+                    file_name = Defines.CONFIG_FILE_PATCH + Defines.CFG_C6_FILE_NAME_101;
+                    break;
+                // Any other log version returns without reading a file and without a message, so
+                // the graph list starts empty.
+                default:
+                    return;
             }
 
             // With no file, all lists except the source lists stay empty and the option boxes keep

@@ -650,8 +650,8 @@ namespace Data2Graph_Converter
         }
 
         /// <summary>
-        /// Names with no branch here stay in the graph list. This includes the heat pump entries,
-        /// which stay on purpose.
+        /// Names with no branch here (Gen 6, Carel, internal supply temperature) go to
+        /// lb_gph_1_DoubleClick, which sends them back too. The heat pump entries stay on purpose.
         /// </summary>
         private void btn_remove_Click(object sender, EventArgs e)
         {
@@ -777,6 +777,8 @@ namespace Data2Graph_Converter
                     placeItemBack("DOUT", selected_item);
                 else if (selected_item == Defines.STRG_EL_HEATER_STAGE2)
                     placeItemBack("DOUT", selected_item);
+                else
+                    lb_gph_1_DoubleClick(sender, e);
             }
             catch(NullReferenceException){ }
         }

@@ -1270,9 +1270,9 @@ namespace Data2Graph_Converter
             }
             else if (log_ver == Defines.LOG_VERSION_NUM_GEN_3)
             {
-                // Gen 3 defaults fill slots 0–6. Only the graph list is cleared here; the source
-                // lists are left as they are, and each default item is taken out of the first list
-                // that holds it.
+                // Gen 3 defaults fill slots 0–6. The graph list is cleared and the source lists are
+                // filled again, so every plotted name goes back to its list; each default item is
+                // then taken out of the first list that holds it.
                 Defines.DEFAULT_CFG_ITEMS[0] = Defines.STRG_SUPP_AIR_TEMP;
                 Defines.DEFAULT_CFG_ITEMS[1] = Defines.STRG_EXTR_AIR_TEMP;
                 Defines.DEFAULT_CFG_ITEMS[2] = Defines.STRG_OUDOOR_AIR_TMEP;
@@ -1287,6 +1287,11 @@ namespace Data2Graph_Converter
                 Defines.DEFAULT_CFG_GRAPH_PARAM[3] = 10;
 
                 lb_gph_1.Items.Clear();
+                lb_ain.Items.Clear();
+                lb_aout.Items.Clear();
+                lb_din.Items.Clear();
+                lb_dout.Items.Clear();
+                setUpParamBoxes(log_ver);
                 foreach (string item in Defines.DEFAULT_CFG_ITEMS)
                 {
                     lb_gph_1.Items.Add(item);
@@ -1322,6 +1327,10 @@ namespace Data2Graph_Converter
                 Defines.DEFAULT_CFG_GRAPH_PARAM[3] = 10;
 
                 lb_gph_1.Items.Clear();
+                lb_ain.Items.Clear();
+                lb_aout.Items.Clear();
+                lb_din.Items.Clear();
+                setUpParamBoxes(log_ver);
                 foreach (string item in Defines.DEFAULT_CAREL_CFG_ITEMS)
                 {
                     lb_gph_1.Items.Add(item);

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using Xunit;
 using ZedGraph;
 
@@ -67,6 +68,25 @@ namespace Data2Graph_Converter.Tests
             Assert.Equal(new[] { 21.6, 41.6 }, new[] { curve(Defines.STRG_EXTR_AIR_TEMP).Points[0].Y, curve(Defines.STRG_EXTR_AIR_TEMP).Points[2].Y });
             Assert.Equal(21.5, curve(Defines.STRG_SUPP_AIR_TEMP).Points[0].Y);
             Assert.StartsWith("#1;" + Defines.STRG_SUPP_AIR_TEMP + ";" + Defines.STRG_EXTR_AIR_TEMP + ";#CFG;", File.ReadAllText(Form1.configFilePath(2)));
+        }
+
+        [Fact]
+        public void GraphSettingsRemoveAndResetSendPlottedNamesBackToTheirLists()
+        {
+            open(Logs.Carel());
+            saveLayout(new[] { Defines.STRG_1_EXV_POSITION, Defines.STRG_2_CIRCUIT_SUPERHEAT }, 0, "100", "0", "10");
+            using (Form2 settings = new Form2())
+            {
+                settings.lb_gph_1.SelectedItem = Defines.STRG_2_CIRCUIT_SUPERHEAT;
+                press(settings, "btn_remove_Click");
+                Assert.Equal(new[] { Defines.STRG_1_EXV_POSITION }, settings.lb_gph_1.Items.Cast<string>());
+                Assert.Contains(Defines.STRG_2_CIRCUIT_SUPERHEAT, settings.lb_ain.Items.Cast<string>());
+
+                press(settings, "button1_Click");
+                Assert.Equal(Defines.DEFAULT_CAREL_CFG_ITEMS, settings.lb_gph_1.Items.Cast<string>());
+                Assert.Contains(Defines.STRG_1_EXV_POSITION, settings.lb_aout.Items.Cast<string>());
+                Assert.DoesNotContain(Defines.STRG_1_CIRCUIT_MOTOR_CURRENT, settings.lb_ain.Items.Cast<string>());
+            }
         }
 
         [Fact]

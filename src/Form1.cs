@@ -590,8 +590,8 @@ namespace Data2Graph_Converter
         }
 
         /// <summary>
-        /// Grids, Y limits and Y grid step from GlobalData; a limit that is not a number and a
-        /// step of 0 leave the axis automatic.
+        /// Grids, Y limits and Y grid step from GlobalData; a limit that is neither a number nor
+        /// empty and a step of 0 leave the axis automatic.
         /// </summary>
         private void applyGraphOptions(GraphPane pane)
         {

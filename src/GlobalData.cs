@@ -1441,6 +1441,10 @@ namespace Data2Graph_Converter {
         }
 
         internal double getFirstGraphYMaxVal() {
+            // Empty text falls back to "100", and the fallback is written back into the field.
+            if(mFirstGraphMaxVal == "") {
+                mFirstGraphMaxVal = "100";
+            }
             return Convert.ToDouble(mFirstGraphMaxVal);
         }
 

@@ -90,6 +90,15 @@ namespace Data2Graph_Converter.Tests
         }
 
         [Fact]
+        public void EmptyYMaxDrawsUpTo100()
+        {
+            open(Logs.Gen3());
+            saveLayout(new[] { Defines.STRG_SUPP_AIR_TEMP }, 0, "", "0", "10");
+
+            Assert.Equal(100, pane.YAxis.Scale.Max);
+        }
+
+        [Fact]
         public void CarelLayoutIsDrawnWithFillAndSymbols()
         {
             open(Logs.Carel());

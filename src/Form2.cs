@@ -1207,6 +1207,7 @@ namespace Data2Graph_Converter
                 Defines.DEFAULT_CFG_ITEMS[0] = Defines.STRG_C6_SUPPL_TEMP;
                 Defines.DEFAULT_CFG_ITEMS[1] = Defines.STRG_C6_EXTR_TEMP;
                 Defines.DEFAULT_CFG_ITEMS[2] = Defines.STRG_C6_OUTD_TEMP;
+                Defines.DEFAULT_CFG_ITEMS[3] = null;
 
                 // These writes change the shared static arrays in Defines, not a local copy. Slot
                 // 0 is the option mask (7), then Y max (105), Y min (0) and step (10).
@@ -1245,8 +1246,8 @@ namespace Data2Graph_Converter
 
                 foreach (string item in Defines.DEFAULT_CFG_ITEMS)
                 {
-                    // The loop stops at the first null slot. Only slots 0–2 are assigned in this
-                    // branch.
+                    // The loop stops at the first null slot: slot 3, cleared above, so Gen 3
+                    // names left in slots 3–6 by an earlier reset are not added.
                     if (item == null) break;
                     lb_gph_1.Items.Add(item);
 

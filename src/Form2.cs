@@ -1436,10 +1436,12 @@ namespace Data2Graph_Converter
         {
             // The text boxes are read-only, so this dialog is the only way to change a value.
             // Element 0 of the array is the current text, element 1 says whether the ON or OFF
-            // value is edited. The dialog's Result replaces the shown text once it closes.
+            // value is edited. The dialog's Result replaces the shown text once it closes, and
+            // the dialog, which closing does not dispose when shown modal, is disposed then.
             Edit_Box frm = new Edit_Box(new int[] { din_selected_index, dout_selected_index }, new string[] { tb_digital_on_val.Text, "on", "in" });
             frm.ShowDialog();
             tb_digital_on_val.Text = frm.Result;
+            frm.Dispose();
         }
 
         private void tb_digital_off_val_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -1447,6 +1449,7 @@ namespace Data2Graph_Converter
             Edit_Box frm = new Edit_Box(new int[] { din_selected_index, dout_selected_index }, new string[] { tb_digital_off_val.Text, "off", "in" });
             frm.ShowDialog();
             tb_digital_off_val.Text = frm.Result;
+            frm.Dispose();
         }
 
         private void lb_dout_MouseClick(object sender, MouseEventArgs e)

@@ -7,7 +7,7 @@ namespace Data2Graph_Converter
 
     /// <summary>
     /// Splits a binary log into header fields and per-record values, choosing the layout from the
-    /// log version. Versions 2, 3 and 4 use an 18-byte header and versions 100 and 0x65 use a
+    /// log version. Versions 2, 3 and 4 use an 18-byte header and versions 100 and 101 use a
     /// 14-byte header. All results go to the shared GlobalData instance.
     /// </summary>
     internal class DataWorker
@@ -25,7 +25,7 @@ namespace Data2Graph_Converter
             int logVersion = BitConverter.ToInt32(range.ToArray(), 0);
             this.globalData.setLogVersion(logVersion);
             uint checkedCrC = 0;
-            if ((this.globalData.getLogVersion() == 2) || (this.globalData.getLogVersion() == 3) || (this.globalData.getLogVersion() == 4))
+            if ((this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_3) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_CAREL) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_TRV))
             {
                 // Layout for 2/3/4: bytes 4-7 packet size, 8-11 record size, 12-13 save period,
                 // 14-17 header CRC. The buffer must hold at least 18 bytes.
@@ -42,7 +42,7 @@ namespace Data2Graph_Converter
                 range = buff.GetRange(0, 14);
                 checkedCrC = new CheckerCRC().checkCRCrl(range, range.Count);
             }
-            else if ((this.globalData.getLogVersion() == 100) || (this.globalData.getLogVersion() == 0x65))
+            else if ((this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus))
             {
                 // In this layout the record size comes before the packet size and is only 16 bits.
                 // Bytes 6-9 hold the packet size and 10-13 the CRC.
@@ -65,14 +65,14 @@ namespace Data2Graph_Converter
         }
 
         /// <summary>
-        /// Returns the packet-size bytes that follow the header: from offset 14 for 100/0x65 and
+        /// Returns the packet-size bytes that follow the header: from offset 14 for 100/101 and
         /// from offset 18 otherwise. If the buffer is shorter than header plus packet size, or the
         /// size is negative, GetRange throws. The message is then shown and null is returned.
         /// </summary>
         public List<byte> getRecordsData(List<byte> buff)
         {
             List<byte> list = null;
-            if ((this.globalData.getLogVersion() == 100) || (this.globalData.getLogVersion() == 0x65))
+            if ((this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus))
             {
                 try
                 {
@@ -85,12 +85,12 @@ namespace Data2Graph_Converter
                     return list;
                 }
             }
-            // Every version other than 100/0x65 takes this branch, including unknown ones, and
+            // Every version other than 100/101 takes this branch, including unknown ones, and
             // uses the 18-byte header offset.
             try
             {
-                // 0x12 is 18, the length of the version 2/3/4 header.
-                list = buff.GetRange(0x12, (int) this.globalData.getPacketSize());
+                // 18 is the length of the version 2/3/4 header.
+                list = buff.GetRange(18, (int) this.globalData.getPacketSize());
             }
             catch (ArgumentException exception2)
             {
@@ -120,12 +120,12 @@ namespace Data2Graph_Converter
             short value = 0;
             List<byte> rawBytes = new List<byte>();
             int offset = 0;
-            if ((this.globalData.getLogVersion() == 100) || (this.globalData.getLogVersion() == 0x65))
+            if ((this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus))
             {
                 GlobalData.C6RecordData c6Record = new GlobalData.C6RecordData();
                 ConverterClass converter = new ConverterClass();
                 // Version 100 record: 4 time + 10×2 ain + 10×2 aout + 2 din + 2 dout + 4 CRC = 52
-                // bytes. Version 0x65 adds 4×2 panel values for 60 bytes.
+                // bytes. Version 101 adds 4×2 panel values for 60 bytes.
                 for (int i = 0; i < (buff.Count / this.globalData.getRecordSize()); i++)
                 {
                     List<byte> range = new List<byte>();
@@ -142,9 +142,9 @@ namespace Data2Graph_Converter
                         index++;
                     }
                     c6Record.ain = ain;
-                    // Only 0x65 records carry the four panel values, placed between the analog
+                    // Only 101 records carry the four panel values, placed between the analog
                     // inputs and the analog outputs.
-                    if (this.globalData.getLogVersion() == 0x65)
+                    if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus)
                     {
                         short[] panels = new short[4];
                         index = 0;
@@ -179,7 +179,7 @@ namespace Data2Graph_Converter
                     this.globalData.setAllC6Records(i, c6Record);
                 }
             }
-            else if (this.globalData.getLogVersion() == 2)
+            else if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_3)
             {
                 GlobalData.RecordData record = new GlobalData.RecordData();
                 ConverterClass converter = new ConverterClass();
@@ -247,7 +247,7 @@ namespace Data2Graph_Converter
                     this.globalData.setAllRecords(j, record);
                 }
             }
-            else if (this.globalData.getLogVersion() == 3)
+            else if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_CAREL)
             {
                 GlobalData.CarelRecordData carelRecord = new GlobalData.CarelRecordData();
                 ConverterClass converter = new ConverterClass();
@@ -341,7 +341,7 @@ namespace Data2Graph_Converter
                     this.globalData.setAllCarelRecords(recordIndex, carelRecord);
                 }
             }
-            else if (this.globalData.getLogVersion() == 4)
+            else if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_TRV)
             {
                 // Runs once before the loop. Each record below is passed to setAllTRVTestRecords
                 // without an index, unlike the other formats.

@@ -139,7 +139,7 @@ namespace Data2Graph_Converter
                 {
                     int i;
                     int k;
-                    if ((this.globalData.getLogVersion() == 100) || (this.globalData.getLogVersion() == 0x65))
+                    if ((this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus))
                     {
                         // C6 format:
                         // "#1;item;...;#CFG;mask;t0;t1;t2;#DIN;on:off;...#DOUT;on:off;...".
@@ -162,7 +162,7 @@ namespace Data2Graph_Converter
                         }
                         data = data + "#DOUT;" + doutValues;
                     }
-                    else if (this.globalData.getLogVersion() == 4)
+                    else if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_TRV)
                     {
                         // Version 4 ignores the list box and uses selectedGraphList. Format:
                         // "#VER|4;#LISTITEMS|name:mask,name,...;#CFG|a:b,c:d".
@@ -213,11 +213,11 @@ namespace Data2Graph_Converter
                         // LISTITEMS.
                         data = data.Remove(data.Length - 1, 1) + ";";
                         data = data + "#CFG|";
-                        for (i = 0; i < 3; i++)
+                        for (i = 0; i < Defines.TRV_TEST_CONTUR_COUNT; i++)
                         {
                             data = this.appendData(data, this.globalData.getTRVcmpBitsZeroValues(i));
                         }
-                        for (k = 0; k < 3; k++)
+                        for (k = 0; k < Defines.TRV_TEST_CONTUR_COUNT; k++)
                         {
                             int[] zeroValues = this.globalData.getTRVDoutBitsZeroValues(k);
                             data = this.appendData(data, zeroValues);
@@ -227,7 +227,7 @@ namespace Data2Graph_Converter
                         // Removes the ',' that appendData leaves after the last group.
                         data = data.Remove(data.Length - 1, 1);
                     }
-                    else if ((this.globalData.getLogVersion() == 2) || (this.globalData.getLogVersion() == 3))
+                    else if ((this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_3) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_CAREL))
                     {
                         data = "#1;";
                         foreach (string item in lb.Items)
@@ -250,27 +250,27 @@ namespace Data2Graph_Converter
             bool flag = false;
             try
             {
-                if (this.globalData.getLogVersion() == 2)
+                if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_3)
                 {
                     File.WriteAllText(path + Defines.CFG_FILE_NAME, data);
                     return true;
                 }
-                if (this.globalData.getLogVersion() == 3)
+                if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_CAREL)
                 {
                     File.WriteAllText(path + Defines.CFG_CAREL_FILE_NAME, data);
                     return true;
                 }
-                if (this.globalData.getLogVersion() == 4)
+                if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_TRV)
                 {
                     File.WriteAllText(path + Defines.CFG_TRV_FILE_NAME, data);
                     return true;
                 }
-                if (this.globalData.getLogVersion() == 100)
+                if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6)
                 {
                     File.WriteAllText(path + Defines.CFG_C6_FILE_NAME, data);
                     return true;
                 }
-                if (this.globalData.getLogVersion() == 0x65)
+                if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus)
                 {
                     File.WriteAllText(path + Defines.CFG_C6_FILE_NAME_101, data);
                     return true;

@@ -211,12 +211,12 @@ namespace Data2Graph_Converter
                 else if (section.StartsWith("#CFG|"))
                 {
                     string[] groups = section.Substring("#CFG|".Length).Split(',');
-                    for (int i = 0; i < 3; i++)
+                    for (int i = 0; i < Defines.TRV_TEST_CONTUR_COUNT; i++)
                     {
                         globalData.setTRVcmpBitsZeroValues(i, groups[i].Split(':'));
-                        globalData.setTRVDoutBitsZeroValues(i, groups[3 + i].Split(':'));
+                        globalData.setTRVDoutBitsZeroValues(i, groups[Defines.TRV_TEST_CONTUR_COUNT + i].Split(':'));
                     }
-                    globalData.setTRVDinBitsZeroValues(groups[6].Split(':'));
+                    globalData.setTRVDinBitsZeroValues(groups[2 * Defines.TRV_TEST_CONTUR_COUNT].Split(':'));
                 }
             }
         }

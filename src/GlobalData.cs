@@ -263,7 +263,7 @@ namespace Data2Graph_Converter {
         /// </summary>
         internal int[] getC6DinOnOffValues(string param_name) {
             int[] retValue = new int[3] { 0, 0, -1 };
-            if(getLogVersion() == 100 || getLogVersion() == 101) {
+            if(getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6 || getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus) {
                 for(int i = 0; i < Defines.C6_DIN_NAMES_ARRAY.Length; i ++) {
                     if(param_name == C6DinOnOffValues[i].param_name.ToString()) {
                         retValue[0] = C6DinOnOffValues[i].on;
@@ -282,7 +282,7 @@ namespace Data2Graph_Converter {
         /// </summary>
         internal int[] getC6DoutOnOffValues(string param_name) {
             int[] retValue = new int[3] { 0, 0, -1 };
-            if(getLogVersion() == 100 || getLogVersion() == 101) {
+            if(getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6 || getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus) {
                 for(int i = 0; i < Defines.C6_DOUT_NAMES_ARRAY.Length; i++) {
                     if(param_name == C6DoutOnOffValues[i].param_name.ToString()) {
                         retValue[0] = C6DoutOnOffValues[i].on;
@@ -335,14 +335,14 @@ namespace Data2Graph_Converter {
         internal DateTime getDate(int position) {
             if(position >= 0) {
                 switch(getLogVersion()) {
-                    case 100:
-                    case 101:
+                    case Defines.LOG_VERSION_NUM_GEN_6:
+                    case Defines.LOG_VERSION_NUM_GEN_6_Plus:
                         return CompleatC6Record[position].timeStamp;
-                    case 0x02:
+                    case Defines.LOG_VERSION_NUM_GEN_3:
                         return CompleatRecord[position].timeStamp;
-                    case 0x03:
+                    case Defines.LOG_VERSION_NUM_GEN_CAREL:
                         return CompleatCarelRecord[position].timeStamp;
-                    case 0x04:
+                    case Defines.LOG_VERSION_NUM_GEN_TRV:
                         return CompleatTRVTestRecord[position].timeStamp;
                 }
             }
@@ -1058,7 +1058,7 @@ namespace Data2Graph_Converter {
         }
 
         internal int get_c6_din_start(int structNum) {
-            return (CompleatC6Record[structNum].din & (1 << Defines.POS_C6_START)) == 0 ? C6DinOnOffValues[4].off : C6DinOnOffValues[4].on;
+            return (CompleatC6Record[structNum].din & (1 << Defines.POS_C6_START)) == 0 ? C6DinOnOffValues[Defines.POS_C6_START].off : C6DinOnOffValues[Defines.POS_C6_START].on;
         }
 
         /// <summary>
@@ -1256,8 +1256,8 @@ namespace Data2Graph_Converter {
         /// was given, and this loop still reads 13 of them.
         /// </summary>
         public int[] getTRVcmpBitsZeroValues(int cont) {
-            int[] retVal = new int[13];
-            int contCount = 3;
+            int[] retVal = new int[Defines.TRV_CMP_FLAG_BITS];
+            int contCount = Defines.TRV_TEST_CONTUR_COUNT;
             if(TRVcmpBitsZeroValues == null) {
                 TRVcmpBitsZeroValues = fillMultiArrayZero(TRVcmpBitsZeroValues, retVal.Length, contCount);
             }
@@ -1273,7 +1273,7 @@ namespace Data2Graph_Converter {
         /// </summary>
         public void setTRVcmpBitsZeroValues(int cont, string[] value) {
             if(TRVcmpBitsZeroValues == null) {
-                TRVcmpBitsZeroValues = new int[3, value.Length];
+                TRVcmpBitsZeroValues = new int[Defines.TRV_TEST_CONTUR_COUNT, value.Length];
             }
             for(int i = 0; i < value.Length; i ++) {
                 int tmpVal = 0;
@@ -1287,7 +1287,7 @@ namespace Data2Graph_Converter {
         /// </summary>
         public int[] getTRVDinBitsZeroValues() {
             if(TRVDinBitsZeroValues == null) {
-                TRVDinBitsZeroValues = new int[6];
+                TRVDinBitsZeroValues = new int[Defines.TRV_DIN_BITS];
             }
             return TRVDinBitsZeroValues;
         }
@@ -1311,8 +1311,8 @@ namespace Data2Graph_Converter {
         /// Same as getTRVcmpBitsZeroValues, with 3 columns per row instead of 13.
         /// </summary>
         public int[] getTRVDoutBitsZeroValues(int cont) {
-            int[] retVal = new int[3];
-            int contCount = 3;
+            int[] retVal = new int[Defines.TRV_DOUT_BITS];
+            int contCount = Defines.TRV_TEST_CONTUR_COUNT;
             if(TRVDoutBitsZeroValues == null) {
                 TRVDoutBitsZeroValues = fillMultiArrayZero(TRVDoutBitsZeroValues, retVal.Length, contCount);
             }
@@ -1327,7 +1327,7 @@ namespace Data2Graph_Converter {
         /// </summary>
         public void setTRVDoutBitsZeroValues(int cont, string[] value) {
             if(TRVDoutBitsZeroValues == null) {
-                TRVDoutBitsZeroValues = new int[3, value.Length];
+                TRVDoutBitsZeroValues = new int[Defines.TRV_TEST_CONTUR_COUNT, value.Length];
             }
             for(int i = 0; i < value.Length; i++) {
                 int tmpVal = 0;

@@ -19,8 +19,8 @@ namespace Data2Graph_Converter
         /// </summary>
         internal double[] get_yAinInt5s(int recordsInfile, string paramName)
         {
-            double[] result = new double[globalData.getRecordsCount()*6];
-            double[] arraySourse = new double[globalData.getRecordsCount()*6];
+            double[] result = new double[globalData.getRecordsCount()*Defines.CAREL_AIN_COUNT];
+            double[] arraySourse = new double[globalData.getRecordsCount()*Defines.CAREL_AIN_COUNT];
             int index = recordsInfile - 1; ;
             int result_index = 0;
             // These are separate ifs, not an else-if chain, and index is never reset between them.
@@ -117,8 +117,8 @@ namespace Data2Graph_Converter
         /// </summary>
         internal double[] get_yAinChar5s(int recordsInfile, string paramName)
         {
-            double[] result = new double[globalData.getRecordsCount()*6];
-            byte[] arraySourse = new byte[globalData.getRecordsCount()*6];
+            double[] result = new double[globalData.getRecordsCount()*Defines.CAREL_AIN_COUNT];
+            byte[] arraySourse = new byte[globalData.getRecordsCount()*Defines.CAREL_AIN_COUNT];
             int index = recordsInfile - 1; ;
             int result_index = 0;
             if (paramName == Defines.STRG_1_EXV_POSITION)

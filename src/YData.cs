@@ -23,8 +23,8 @@ namespace Data2Graph_Converter
             // fills 0-5, record 1 fills 6-11 and record 0 fills 12-17. Slots past the copied part
             // stay 0. If the getters return more values in total than this size, Array.Copy throws
             // ArgumentException.
-            double[] result = new double[globalData.getRecordsCount()*6];
-            byte[] arraySourse = new byte[globalData.getRecordsCount()*6];
+            double[] result = new double[globalData.getRecordsCount()*Defines.AOUT_COUNT];
+            byte[] arraySourse = new byte[globalData.getRecordsCount()*Defines.AOUT_COUNT];
             int index = recordsInfile - 1;;
             if (paramName == "HotWatAct")
             {
@@ -507,8 +507,8 @@ namespace Data2Graph_Converter
         {
             // Same capacity of six values per record as get_yAout. The total copied length must
             // not exceed it, or Array.Copy throws.
-            double[] result = new double[globalData.getRecordsCount()*6];
-            byte[] arraySourse = new byte[globalData.getRecordsCount()*6];
+            double[] result = new double[globalData.getRecordsCount()*Defines.AOUT_COUNT];
+            byte[] arraySourse = new byte[globalData.getRecordsCount()*Defines.AOUT_COUNT];
             int index = recordsInfile - 1;
             int  arrayindex = 0; ;
             if (paramName == "HotWatPmp")

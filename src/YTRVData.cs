@@ -22,7 +22,7 @@ namespace Data2Graph_Converter
         {
 			
             List<double> y_data = new List<double>();
-            int[] p_trv_aout = new int[6];
+            int[] p_trv_aout = new int[Defines.TRV_TEST_AOUT_VALUES];
             int j = 0, startPoint = 0 ;
             
 			if(paramName == Defines.STRG_TRV_CMP_FLAG_C1 ||
@@ -482,7 +482,7 @@ namespace Data2Graph_Converter
             // get_trv_ain. bitPlace matters only for DOUT, and a name that matches no branch
             // returns an empty list.
             List<double> y_data = new List<double>();
-            int[] p_trv_ain = new int[6];
+            int[] p_trv_ain = new int[Defines.TRV_TEST_AIN_VALUES];
             int j = 0, startPoint = 0;
 
             if (paramName == Defines.STRG_TRV_PR_C1 ||

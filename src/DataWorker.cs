@@ -19,12 +19,10 @@ namespace Data2Graph_Converter
         /// </summary>
         public bool getHeader(List<byte> buff)
         {
-            List<byte> range = new List<byte>();
             // GetRange throws ArgumentException when the buffer has fewer than four bytes.
-            range = buff.GetRange(0, 4);
+            List<byte> range = buff.GetRange(0, 4);
             int logVersion = BitConverter.ToInt32(range.ToArray(), 0);
             this.globalData.setLogVersion(logVersion);
-            uint checkedCrC = 0;
             if ((this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_3) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_CAREL) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_TRV))
             {
                 // Layout for 2/3/4: bytes 4-7 packet size, 8-11 record size, 12-13 save period,
@@ -35,12 +33,12 @@ namespace Data2Graph_Converter
                 this.globalData.setRecordSize(BitConverter.ToInt32(range.ToArray(), 0));
                 range = buff.GetRange(12, 2);
                 // The save period is stored as a signed 16-bit value and widened to long.
-                this.globalData.setSavePeriod((long) BitConverter.ToInt16(range.ToArray(), 0));
+                this.globalData.setSavePeriod(BitConverter.ToInt16(range.ToArray(), 0));
                 range = buff.GetRange(14, 4);
                 this.globalData.setReadHeaderCrc(BitConverter.ToUInt32(range.ToArray(), 0));
                 // The CRC covers bytes 0-13, which is everything in front of the stored CRC field.
                 range = buff.GetRange(0, 14);
-                checkedCrC = new CheckerCRC().checkCRCrl(range, range.Count);
+                new CheckerCRC().checkCRCrl(range, range.Count);
             }
             else if ((this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6) || (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_6_Plus))
             {
@@ -54,7 +52,7 @@ namespace Data2Graph_Converter
                 this.globalData.setReadHeaderCrc(BitConverter.ToUInt32(range.ToArray(), 0));
                 // The CRC covers bytes 0-9, the ten bytes in front of the stored CRC.
                 range = buff.GetRange(0, 10);
-                checkedCrC = new CheckerCRC().checkCRCrl(range, range.Count);
+                new CheckerCRC().checkCRCrl(range, range.Count);
             }
             else
             {
@@ -128,9 +126,8 @@ namespace Data2Graph_Converter
                 // bytes. Version 101 adds 4×2 panel values for 60 bytes.
                 for (int i = 0; i < (buff.Count / this.globalData.getRecordSize()); i++)
                 {
-                    List<byte> range = new List<byte>();
-                    DateTime timeStamp = converter.ConvertTime(buff.GetRange(offset, 4).ToArray());
-                    c6Record.timeStamp = timeStamp;
+                    List<byte> range;
+                    c6Record.timeStamp = converter.ConvertTime(buff.GetRange(offset, 4).ToArray());
                     offset += 4;
                     short[] ain = new short[10];
                     index = 0;
@@ -185,8 +182,7 @@ namespace Data2Graph_Converter
                 ConverterClass converter = new ConverterClass();
                 for (int j = 0; j < (buff.Count / this.globalData.getRecordSize()); j++)
                 {
-                    DateTime timeStamp = converter.ConvertTime(buff.GetRange(offset, 4).ToArray());
-                    record.timeStamp = timeStamp;
+                    record.timeStamp = converter.ConvertTime(buff.GetRange(offset, 4).ToArray());
                     offset += 4;
                     row = 0;
                     column = 0;
@@ -202,7 +198,7 @@ namespace Data2Graph_Converter
                             column = 0;
                         }
                         aOut[row, column] = buffer[k];
-                        column = (short) (column + 1);
+                        column++;
                     }
                     offset += Defines.AOUT_COUNT * Defines.AOUT_VALUES;
                     record.aOut = aOut;
@@ -242,8 +238,7 @@ namespace Data2Graph_Converter
                     new CheckerCRC().checkCRC(buffer, buffer.Length);
                     buffer = buff.GetRange(offset, 4).ToArray();
                     offset += Defines.CRC_COUNT;
-                    uint crc = BitConverter.ToUInt32(buffer, 0);
-                    record.recCrc = crc;
+                    record.recCrc = BitConverter.ToUInt32(buffer, 0);
                     this.globalData.setAllRecords(j, record);
                 }
             }
@@ -254,8 +249,7 @@ namespace Data2Graph_Converter
                 for (int recordIndex = 0; recordIndex < (buff.Count / this.globalData.getRecordSize()); recordIndex++)
                 {
                     byte[] buffer;
-                    DateTime timeStamp = converter.ConvertTime(buff.GetRange(offset, 4).ToArray());
-                    carelRecord.timeStamp = timeStamp;
+                    carelRecord.timeStamp = converter.ConvertTime(buff.GetRange(offset, 4).ToArray());
                     offset += 4;
                     row = 0;
                     column = 0;
@@ -336,8 +330,7 @@ namespace Data2Graph_Converter
                     new CheckerCRC().checkCRC(buffer, buffer.Length);
                     buffer = buff.GetRange(offset, 4).ToArray();
                     offset += Defines.CRC_COUNT;
-                    uint crc = BitConverter.ToUInt32(buffer, 0);
-                    carelRecord.recCrc = crc;
+                    carelRecord.recCrc = BitConverter.ToUInt32(buffer, 0);
                     this.globalData.setAllCarelRecords(recordIndex, carelRecord);
                 }
             }
@@ -355,8 +348,7 @@ namespace Data2Graph_Converter
                     List<byte[,]> ainList = new List<byte[,]>();
                     List<int> digitInList = new List<int>();
                     byte[] buffer;
-                    DateTime timeStamp = new ConverterClass().ConvertTime(buff.GetRange(offset, 4).ToArray());
-                    item.timeStamp = timeStamp;
+                    item.timeStamp = new ConverterClass().ConvertTime(buff.GetRange(offset, 4).ToArray());
                     offset += 4;
                     for (int type = 0; type < Defines.TRV_TEST_AOUT_TYPES; type++)
                     {
@@ -434,8 +426,7 @@ namespace Data2Graph_Converter
                     // record's time stamp.
                     buffer = buff.GetRange(offset, 4).ToArray();
                     offset += buffer.Length;
-                    uint crc = BitConverter.ToUInt32(buffer, 0);
-                    item.Crc = crc;
+                    item.Crc = BitConverter.ToUInt32(buffer, 0);
                     this.globalData.setAllTRVTestRecords(item);
                 }
             }

@@ -148,7 +148,7 @@ namespace Data2Graph_Converter
                         {
                             data = data + item + ";";
                         }
-                        data = string.Concat(new object[] { data, "#CFG;", checkMask, textValues });
+                        data = data + "#CFG;" + checkMask + textValues;
                         string dinValues = "";
                         for (i = 0; i < Defines.C6_DIN_NAMES_ARRAY.Length; i++)
                         {
@@ -219,11 +219,9 @@ namespace Data2Graph_Converter
                         }
                         for (k = 0; k < Defines.TRV_TEST_CONTUR_COUNT; k++)
                         {
-                            int[] zeroValues = this.globalData.getTRVDoutBitsZeroValues(k);
-                            data = this.appendData(data, zeroValues);
+                            data = this.appendData(data, this.globalData.getTRVDoutBitsZeroValues(k));
                         }
-                        int[] dinZeroValues = this.globalData.getTRVDinBitsZeroValues();
-                        data = this.appendData(data, dinZeroValues);
+                        data = this.appendData(data, this.globalData.getTRVDinBitsZeroValues());
                         // Removes the ',' that appendData leaves after the last group.
                         data = data.Remove(data.Length - 1, 1);
                     }
@@ -234,7 +232,7 @@ namespace Data2Graph_Converter
                         {
                             data = data + item + ";";
                         }
-                        data = string.Concat(new object[] { data, "#CFG;", checkMask, textValues });
+                        data = data + "#CFG;" + checkMask + textValues;
                         break;
                     }
                     break;
@@ -247,7 +245,6 @@ namespace Data2Graph_Converter
                     }
                     break;
             }
-            bool flag = false;
             try
             {
                 if (this.globalData.getLogVersion() == Defines.LOG_VERSION_NUM_GEN_3)
@@ -283,7 +280,7 @@ namespace Data2Graph_Converter
             {
                 MessageBox.Show(Defines.STRG_MESSAGE_4, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            return flag;
+            return false;
         }
     }
 }

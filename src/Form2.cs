@@ -400,12 +400,12 @@ namespace Data2Graph_Converter
                     i++;
                     try
                     {
-                        setConfigBoxeses(Convert.ToUInt32(read_dev_items[i].ToString()));
+                        setConfigBoxeses(Convert.ToUInt32(read_dev_items[i]));
                         for (int j = 0; j < 2; j++)
-                            setYValues(j, Convert.ToDouble(read_dev_items[i + (j + 1)].ToString()));
+                            setYValues(j, Convert.ToDouble(read_dev_items[i + (j + 1)]));
                         i += 2;
                         for (int j = 0; j < 1; j++)
-                            setStepValue(j, Convert.ToDouble(read_dev_items[i + (j + 1)].ToString()));
+                            setStepValue(j, Convert.ToDouble(read_dev_items[i + (j + 1)]));
                     }
                     catch { };
                 }

@@ -948,19 +948,19 @@ namespace Data2Graph_Converter {
         /// The pressures and the B8 and B9 readings are returned as stored.
         /// </summary>
         internal double get_c6_ain_supply_air_press(int structNum) {
-            return (double)CompleatC6Record[structNum].ain[Defines.POS_C6_SUPPLAY_AIR_PRESSURE];
+            return CompleatC6Record[structNum].ain[Defines.POS_C6_SUPPLAY_AIR_PRESSURE];
         }
 
         internal double get_c6_ain_exhoust_air_press(int structNum) {
-            return (double)CompleatC6Record[structNum].ain[Defines.POS_C6_EXHOUST_AIR_PRESSURE];
+            return CompleatC6Record[structNum].ain[Defines.POS_C6_EXHOUST_AIR_PRESSURE];
         }
 
         internal double get_c6_ain_air_quality_humidity_b8(int structNum) {
-            return (double)CompleatC6Record[structNum].ain[Defines.POS_C6_AIR_QUALITY_HUMIDITY_B8];
+            return CompleatC6Record[structNum].ain[Defines.POS_C6_AIR_QUALITY_HUMIDITY_B8];
         }
 
         internal double get_c6_ain_air_quality_humidity_b9(int structNum) {
-            return (double)CompleatC6Record[structNum].ain[Defines.POS_C6_AIR_QUALITY_HUMIDITY_B9];
+            return CompleatC6Record[structNum].ain[Defines.POS_C6_AIR_QUALITY_HUMIDITY_B9];
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Data2Graph_Converter
         {
             double[] result = new double[globalData.getRecordsCount()*Defines.CAREL_AIN_COUNT];
             double[] arraySourse = new double[globalData.getRecordsCount()*Defines.CAREL_AIN_COUNT];
-            int index = recordsInfile - 1; ;
+            int index = recordsInfile - 1;
             int result_index = 0;
             // These are separate ifs, not an else-if chain, and index is never reset between them.
             // The compared constants must therefore differ: a second matching block would start at
@@ -119,7 +119,7 @@ namespace Data2Graph_Converter
         {
             double[] result = new double[globalData.getRecordsCount()*Defines.CAREL_AIN_COUNT];
             byte[] arraySourse = new byte[globalData.getRecordsCount()*Defines.CAREL_AIN_COUNT];
-            int index = recordsInfile - 1; ;
+            int index = recordsInfile - 1;
             int result_index = 0;
             if (paramName == Defines.STRG_1_EXV_POSITION)
             {
@@ -185,7 +185,7 @@ namespace Data2Graph_Converter
         {
             double[] result = new double[globalData.getRecordsCount()];
             byte[] arraySourse = new byte[globalData.getRecordsCount()];
-            int index = recordsInfile - 1; ;
+            int index = recordsInfile - 1;
             int result_index = 0;
             // The same independent-if rule holds here: index reaches -1 after one block, so only
             // one constant may match per call.
@@ -296,7 +296,7 @@ namespace Data2Graph_Converter
         {
             double[] result = new double[globalData.getRecordsCount()];
             byte[] arraySourse = new byte[globalData.getRecordsCount()];
-            int index = recordsInfile - 1; ;
+            int index = recordsInfile - 1;
             int result_index = 0;
 
             // This block runs the body before testing index. With recordsInfile 0 the first read

@@ -25,7 +25,7 @@ namespace Data2Graph_Converter
             // ArgumentException.
             double[] result = new double[globalData.getRecordsCount()*Defines.AOUT_COUNT];
             byte[] arraySourse = new byte[globalData.getRecordsCount()*Defines.AOUT_COUNT];
-            int index = recordsInfile - 1;;
+            int index = recordsInfile - 1;
             if (paramName == "HotWatAct")
             {
                 // The increment runs after the body, so arrayindex steps by the length of the
@@ -189,7 +189,7 @@ namespace Data2Graph_Converter
         {
             double[] result = new double[globalData.getRecordsCount()];
             byte[] arraySourse = new byte[globalData.getRecordsCount()];
-            int index = recordsInfile - 1; ;
+            int index = recordsInfile - 1;
             int result_index = 0;
             if (paramName == "SuppAirTemp")
             {
@@ -510,7 +510,7 @@ namespace Data2Graph_Converter
             double[] result = new double[globalData.getRecordsCount()*Defines.AOUT_COUNT];
             byte[] arraySourse = new byte[globalData.getRecordsCount()*Defines.AOUT_COUNT];
             int index = recordsInfile - 1;
-            int  arrayindex = 0; ;
+            int  arrayindex = 0;
             if (paramName == "HotWatPmp")
             {
                 do

@@ -40,7 +40,7 @@ namespace Data2Graph_Converter
 
                 // This is the baseline level for the chosen bit on circuit j. bitPlace must be a
                 // valid index into the array that getTRVcmpBitsZeroValues returns.
-                startPoint = globalData.getTRVcmpBitsZeroValues((int)j)[bitPlace];
+                startPoint = globalData.getTRVcmpBitsZeroValues(j)[bitPlace];
 
                             for (int i = 0; i < recordsInfile; i++)  // i -> record number
                             {
@@ -359,7 +359,7 @@ namespace Data2Graph_Converter
 
                 // This is the DOUT baseline for the chosen bit on circuit j, taken from a separate
                 // table from the compressor flag baselines.
-                startPoint = globalData.getTRVDoutBitsZeroValues((int)j)[bitPlace];
+                startPoint = globalData.getTRVDoutBitsZeroValues(j)[bitPlace];
 
                             for (int i = 0; i < recordsInfile; i++)  // i -> record number
                             {
@@ -580,7 +580,7 @@ namespace Data2Graph_Converter
                     j = 2;
 
                 // bitPlace must index into the DOUT baseline table for circuit j.
-                startPoint = globalData.getTRVDoutBitsZeroValues((int)j)[bitPlace];
+                startPoint = globalData.getTRVDoutBitsZeroValues(j)[bitPlace];
 
                 for (int i = 0; i < recordsInFile; i++)  // i -> record number
                 {
@@ -610,10 +610,8 @@ namespace Data2Graph_Converter
         internal List<double> get_y_trv_din(int recordsInFile, int param, int bitPlace)
         {
             List<double> y_data = new List<double>();
-            int startPoint = 0;
-
             // bitPlace must be a valid index into the shared digital-input baseline table.
-            startPoint = globalData.getTRVDinBitsZeroValues()[bitPlace];
+            int startPoint = globalData.getTRVDinBitsZeroValues()[bitPlace];
 
                 for (int i = 0; i < recordsInFile; i++)  // i -> record number
                 {

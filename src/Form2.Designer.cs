@@ -166,7 +166,7 @@ namespace Data2Graph_Converter
             this.btn_advanced.Size = new System.Drawing.Size(32, 32);
             this.btn_advanced.TabIndex = 26;
             this.btn_advanced.UseVisualStyleBackColor = true;
-            this.btn_advanced.Click += new System.EventHandler(this.button2_Click);
+            this.btn_advanced.Click += new System.EventHandler(this.btn_advanced_Click);
             // 
             // label8
             // 

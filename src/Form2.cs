@@ -39,14 +39,14 @@ namespace Data2Graph_Converter
             // this first pass.
             readDefaultFile();
             // The advanced panel starts hidden, and the form is narrowed by the same 161 pixels
-            // that button2_Click adds and removes. Keep the three values equal or the width will
+            // that btn_advanced_Click adds and removes. Keep the three values equal or the width will
             // drift with each toggle.
             gb_advanced.Visible = false;
             this.Width = this.Width - 161;           
             setUpParamBoxes(globalData.getLogVersion());
         }
 
-        private void setUpParamBoxes(int p)
+        private void setUpParamBoxes(int log_ver)
         {
             // This is a snapshot of the names already plotted. Every Add below is skipped for
             // those names, so they never appear twice.
@@ -62,7 +62,7 @@ namespace Data2Graph_Converter
             tb_digital_off_val.Enabled = false;
 
             // Gen 6 and Gen 6 Plus share this base set. Plus adds the panel entries below.
-            if (p == Defines.LOG_VERSION_NUM_GEN_6 || p == Defines.LOG_VERSION_NUM_GEN_6_Plus)
+            if (log_ver == Defines.LOG_VERSION_NUM_GEN_6 || log_ver == Defines.LOG_VERSION_NUM_GEN_6_Plus)
             {
                 if (!currentPlotted.Contains(Defines.STRG_C6_SUPPL_TEMP))
                     lb_ain.Items.Add(Defines.STRG_C6_SUPPL_TEMP);
@@ -106,7 +106,7 @@ namespace Data2Graph_Converter
                 if (!currentPlotted.Contains(Defines.STRG_C6_OUTPUT_B7))
                     lb_aout.Items.Add(Defines.STRG_C6_OUTPUT_B7);
 
-                if(p == Defines.LOG_VERSION_NUM_GEN_6_Plus)
+                if(log_ver == Defines.LOG_VERSION_NUM_GEN_6_Plus)
                 {
                     if (!currentPlotted.Contains(Defines.C6_PANEL1_TEMP))
                         lb_ain.Items.Add(Defines.C6_PANEL1_TEMP);
@@ -154,7 +154,7 @@ namespace Data2Graph_Converter
                 if (!currentPlotted.Contains(Defines.STRG_C6_OP2_PWR))
                     lb_dout.Items.Add(Defines.STRG_C6_OP2_PWR);
             }
-            else if (p == Defines.LOG_VERSION_NUM_GEN_3)
+            else if (log_ver == Defines.LOG_VERSION_NUM_GEN_3)
             {
 
                 if (!currentPlotted.Contains(Defines.STRG_HOT_WATER))
@@ -253,7 +253,7 @@ namespace Data2Graph_Converter
                 if (!currentPlotted.Contains(Defines.STRG_EL_HEATER_STAGE2))
                     lb_dout.Items.Add(Defines.STRG_EL_HEATER_STAGE2);
             }
-            else if (p == Defines.LOG_VERSION_NUM_GEN_CAREL)
+            else if (log_ver == Defines.LOG_VERSION_NUM_GEN_CAREL)
             {
                 // The digital OUT box is hidden for Carel logs because this branch adds nothing to
                 // lb_dout. Other log versions, including TRV, add nothing to any source list.
@@ -420,11 +420,11 @@ namespace Data2Graph_Converter
         /// Only index 0 (the single graph's step) is used. The step is shown in the box but reaches
         /// globalData only through btn_ok_Click.
         /// </summary>
-        private void setStepValue(int j, double p)
+        private void setStepValue(int j, double value)
         {
             if (j == 0)
             {
-                tb_graph_1_scale.Text = p.ToString();
+                tb_graph_1_scale.Text = value.ToString();
             }
         }
 
@@ -815,7 +815,7 @@ namespace Data2Graph_Converter
             this.Close();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_advanced_Click(object sender, EventArgs e)
         {
             // The image on the button shows which way the panel will move on the next click.
             if (gb_advanced.Visible == false)

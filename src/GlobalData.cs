@@ -692,12 +692,12 @@ namespace Data2Graph_Converter {
             return (double)CompleatRecord[structNum].aIn[Defines.INTERNAL_SUPPLY_TEMP] / 10;
         }
 
-        private double averageValue(int item, int structNum, int p) {
+        private double averageValue(int item, int structNum, int count) {
             double retVal = 0;
-            for(int i = 0; i < p; i ++) {
+            for(int i = 0; i < count; i ++) {
                 retVal += CompleatRecord[structNum --].aIn[item];
             }
-            return retVal / p;
+            return retVal / count;
         }
 
         /// <summary>
@@ -1350,8 +1350,8 @@ namespace Data2Graph_Converter {
             return destanation;
         }
 
-        internal void setCurveFillEnable(bool p) {
-            mCurveFillState = p;
+        internal void setCurveFillEnable(bool state) {
+            mCurveFillState = state;
         }
 
         internal bool getCurveFillState() {
@@ -1393,8 +1393,8 @@ namespace Data2Graph_Converter {
             mSymbolOnPoint = state;
         }
 
-        internal void fileSelected(bool p) {
-            mFileSelected = p;
+        internal void fileSelected(bool state) {
+            mFileSelected = state;
         }
 
         internal bool isFileSelected() {
@@ -1480,8 +1480,8 @@ namespace Data2Graph_Converter {
             return Convert.ToDouble(mSecondGraphMinVal);
         }
 
-        internal void setFirstGraphStepValue(string p) {
-            mFirstGraphStepValue = p;
+        internal void setFirstGraphStepValue(string value) {
+            mFirstGraphStepValue = value;
         }
 
         internal string getFirstGraphStepValue() {
@@ -1493,8 +1493,8 @@ namespace Data2Graph_Converter {
             return mFirstGraphStepValue;
         }
 
-        internal void setSecondGraphStepValue(string p) {
-            mSecondGraphStepValue = p;
+        internal void setSecondGraphStepValue(string value) {
+            mSecondGraphStepValue = value;
         }
 
         internal string getSecondGraphStepValue() {
@@ -1566,19 +1566,19 @@ namespace Data2Graph_Converter {
             return mDrawGraphCount;
         }
 
-        internal void setMadeTimeStamp(double[] madeTimeStamps, int p) {
-            // Stores a copy of the first p timestamps, so later changes to the source array are
-            // not seen here. p must not exceed the source length, or Array.Copy throws.
-            mMadeTimeStamp = new double[p];
-            Array.Copy(madeTimeStamps, mMadeTimeStamp, p);
+        internal void setMadeTimeStamp(double[] madeTimeStamps, int count) {
+            // Stores a copy of the first count timestamps, so later changes to the source array are
+            // not seen here. count must not exceed the source length, or Array.Copy throws.
+            mMadeTimeStamp = new double[count];
+            Array.Copy(madeTimeStamps, mMadeTimeStamp, count);
         }
 
         internal double[] getMadeTimeStamp() {
             return mMadeTimeStamp;
         }
 
-        internal void setCsvFilePath(string p) {
-            mCsvFilePath = p;
+        internal void setCsvFilePath(string path) {
+            mCsvFilePath = path;
         }
 
         internal string getCsvFilePath() {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Data2Graph_Converter.Tests
 {
     /// <summary>
-    /// Builds logs of every version by hand, with the layouts of ../shared/GAPS.md: three records
+    /// Builds logs of every version by hand, with the record layouts DataWorker reads: three records
     /// a minute apart, values that tell record, signal and sample apart.
     /// </summary>
     static class Logs

@@ -90,9 +90,9 @@ namespace Data2Graph_Converter
                 // 18 is the length of the version 2/3/4 header.
                 list = buff.GetRange(18, (int) this.globalData.getPacketSize());
             }
-            catch (ArgumentException exception2)
+            catch (ArgumentException exception)
             {
-                MessageBox.Show(Defines.STRG_MESSAGE_3 + "\n " + exception2, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(Defines.STRG_MESSAGE_3 + "\n " + exception, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             return list;
         }
